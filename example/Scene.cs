@@ -28,10 +28,9 @@ public static class Scene
         for (int i = 0; i < 4; i++)
         {
             trains.camerapositions[i] = new GameObject().transform;
-            trains.camerapositions[i].position = new Vector3(i * 10, 2, -5);
+            trains.camerapositions[i].position = new Vector3 { x = i * 10, y = 2, z = -5 };
         }
         trains.mainCamera = new GameObject();
-        trains.mainCamera.transform.position = trains.camerapositions[0].position;
         trains.leftbutton = new GameObject();
         trains.rightbutton = new GameObject();
         trains.totalCoins_Text = new GameObject().AddComponent<Text>();

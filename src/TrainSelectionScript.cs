@@ -39,6 +39,8 @@ public class TrainSelectionScript : MonoBehaviour
         if (CurrentTrainNumber == 0)
         {
             leftbutton.SetActive(false);
+            mainCamera.transform.position = camerapositions[0].position;
+            coinsRequired.transform.parent.transform.gameObject.SetActive(false);
             Menus_Script_Handler.msh.lockImage.SetActive(false);
             Menus_Script_Handler.msh.selectButton.SetActive(true);
             Menus_Script_Handler.msh.unlockTrain_Button.SetActive(false);

@@ -21,11 +21,15 @@ public class MenuTests
     [Fact]
     public void BrowsingShowsLockAndStopsAtEnds()
     {
+        string first = "train 0 camera (0, 2, -5) coins 0 on: right select trains price 300";
         TrainSelectionScript trains = Open(0);
         trains.Right_pressed();
         Assert.Equal("train 1 camera (10, 2, -5) coins 0 on: left right lock unlock pricetag trains price 300", Scene.Screen(trains));
         Assert.Equal(1, PlayerPrefs.GetInt("Selected_Train"));
-        for (int i = 0; i < 3; i++)
+        trains.gameObject.SetActive(false);
+        trains.gameObject.SetActive(true);
+        Assert.Equal(first, Scene.Screen(trains));
+        for (int i = 0; i < 4; i++)
         {
             trains.Right_pressed();
         }
@@ -34,7 +38,7 @@ public class MenuTests
         {
             trains.Left_pressed();
         }
-        Assert.Equal("train 0 camera (0, 2, -5) coins 0 on: right select trains price 300", Scene.Screen(trains));
+        Assert.Equal(first, Scene.Screen(trains));
     }
 
     [Fact]
