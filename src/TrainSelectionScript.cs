@@ -40,7 +40,7 @@ public class TrainSelectionScript : MonoBehaviour
         {
             leftbutton.SetActive(false);
             mainCamera.transform.position = camerapositions[0].position;
-            coinsRequired.transform.parent.transform.gameObject.SetActive(false);
+            coinsRequired.transform.parent.gameObject.SetActive(false);
             Menus_Script_Handler.msh.lockImage.SetActive(false);
             Menus_Script_Handler.msh.selectButton.SetActive(true);
             Menus_Script_Handler.msh.unlockTrain_Button.SetActive(false);
@@ -67,14 +67,14 @@ public class TrainSelectionScript : MonoBehaviour
             Menus_Script_Handler.msh.lockImage.SetActive(false);
             Menus_Script_Handler.msh.selectButton.SetActive(true);
             Menus_Script_Handler.msh.unlockTrain_Button.SetActive(false);
-            coinsRequired.transform.parent.transform.gameObject.SetActive(false);
+            coinsRequired.transform.parent.gameObject.SetActive(false);
         }
         else
         {
             Menus_Script_Handler.msh.lockImage.SetActive(true);
             Menus_Script_Handler.msh.selectButton.SetActive(false);
             Menus_Script_Handler.msh.unlockTrain_Button.SetActive(true);
-            coinsRequired.transform.parent.transform.gameObject.SetActive(true);
+            coinsRequired.transform.parent.gameObject.SetActive(true);
             coinsRequired.text = MyStorePlugin.instance.getPriceofVehicleInCoins(CurrentTrainNumber).ToString();
         }
     }
